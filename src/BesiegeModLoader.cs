@@ -43,7 +43,7 @@ namespace Rocket
         {
             #region Loading blocks
             VisualOffset Rocketvo = new VisualOffset(Vector3.zero,Vector3.zero,Vector3.zero);
-			Icon Rocketicon = new Icon(1f, new Vector3(-0.1f,-0.1f,0f), new Vector3(0f,0f,0f));
+			Icon Rocketicon = new Icon(1f, new Vector3(-0.1f,-0.1f,0f), Vector3.zero);
             
 			List<ColliderComposite> Rocketcc = new List<ColliderComposite>();
 			Rocketcc.Add(new ColliderComposite(new Vector3(1.6f, 1.6f, 2.5f), new Vector3(0f, 0f, 1.5f), Vector3.zero));
